@@ -13,6 +13,7 @@ public static class Scenes {
 	public static GameObject MainCamera, Wheel, Controls, MainPanel, StartButton, ContinueButton, Best, Last, StoreButton,
 		SoundButton, ShareButton, Score, Coins, PauseButton, PausePanel, StorePanel, Content, CloseButton,
 		TutorialPanel, Explain1, Explain2, Divider, EndTutorialButton, LeftArrow, RightArrow, GamePanel;
+	public static AudioMixer Mixer;
 
 	public static void Register () {
 		Player.scenes = new Action[] { Logo, Game };
@@ -101,15 +102,16 @@ public static class Scenes {
 			"LeftArrow", LeftArrow.transform, "RightArrow", RightArrow.transform);
 		Set (MainCamera.GetComponent<CoinScoreScript> (), "text", Coins.transform);
 		Set (MainCamera.GetComponent<CreateStoreScript> (), "content", Content.transform, "storeItem", item.transform,
-			"palletNames", Enumerable.Range (1, pallets).Select (i => "Palette " + i).ToArray (),
-			"IDs", Enumerable.Range (1, pallets).Select (i => "palette" + i).ToArray (),
+			"palletNames", Enumerable.Range (0, pallets).Select (i => "Palette " + i).ToArray (),
+			"IDs", Enumerable.Range (0, pallets).Select (i => "palette" + i).ToArray (),
 			"isBeingUsed", new bool [pallets], "wasPurchased", new bool [pallets],
 			"scoreLimits", Enumerable.Range (0, pallets).Select (i => i * 10).ToArray ());
 		Set (Controls.GetComponent<ButtonActionScript> (), "wheel", Wheel.transform);
 		Set (ContinueButton.GetComponent<ContinuteScript> (), "startGameButton", StartButton.transform, "pauseButton", PauseButton.transform);
 		Set (StoreButton.GetComponent<ActivateStore> (), "storePanel", StorePanel.transform);
-		Set (SoundButton.GetComponent<SoundOnOff> (), "SoundOn", new Sprite { name = "on" }, "SoundOff", new Sprite { name = "off" }, "am", new AudioMixer ());
-		Set (PauseButton.GetComponent<PauseButtonScript> (), "pauseImage", new Sprite { name = "pause" }, "newImage", new Sprite { name = "play" },
+		Set (SoundButton.GetComponent<SoundOnOff> (), "SoundOn", new Sprite { name = "on" }, "SoundOff", new Sprite { name = "off" }, "am", Mixer = new AudioMixer ());
+		PauseButton.GetComponent<Image> ().sprite = new Sprite { name = "pause" };
+		Set (PauseButton.GetComponent<PauseButtonScript> (), "pauseImage", PauseButton.GetComponent<Image> ().sprite, "newImage", new Sprite { name = "play" },
 			"pausePanel", PausePanel.transform);
 	}
 

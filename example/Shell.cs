@@ -127,14 +127,14 @@ public static class Shell {
 		Func<Color, string> colour = c => "c" + Array.IndexOf (palette, c);
 		StringBuilder view = new StringBuilder ();
 		Line (view, "screen", Describe, Scenes.Score, Scenes.Coins, Scenes.PauseButton, Scenes.PausePanel);
-		Line (view, "menu", Describe, Scenes.StartButton, Scenes.ContinueButton, Scenes.Best, Scenes.Last, Scenes.StoreButton, Scenes.SoundButton, Scenes.ShareButton);
+		Line (view, Scenes.MainPanel.transform.localScale.x < 1 ? "menu (shrunk)" : "menu", Describe, Scenes.StartButton, Scenes.ContinueButton, Scenes.Best, Scenes.Last, Scenes.StoreButton, Scenes.SoundButton, Scenes.ShareButton);
 		Line (view, "tutorial", Describe, Scenes.Explain1, Scenes.Explain2, Scenes.Divider, Scenes.LeftArrow, Scenes.RightArrow, Scenes.EndTutorialButton);
 		Transform items = Scenes.Content.transform;
 		if (Scenes.StorePanel.activeInHierarchy) {
 			view.AppendLine ("store: " + string.Join (", ", Enumerable.Range (0, items.childCount).Select (i => i + Item (items.GetChild (i)))));
 		}
-		view.AppendLine ("wheel " + Scenes.Wheel.transform.rotation.eulerAngles.z + "°: " + string.Join (" ", GameObject.FindGameObjectsWithTag ("slice")
-			.Select (s => colour (s.GetComponent<SpriteRenderer> ().color) + "@" + s.transform.rotation.eulerAngles.z)));
+		view.AppendLine ("wheel " + Scenes.Wheel.transform.rotation.eulerAngles.z.ToString ("0") + "°: " + string.Join (" ", GameObject.FindGameObjectsWithTag ("slice")
+			.Select (s => colour (s.GetComponent<SpriteRenderer> ().color) + "@" + s.transform.rotation.eulerAngles.z.ToString ("0"))));
 		Line (view, "balls", b => colour (b.GetComponent<BallScript> ().Color) + " lane " + b.transform.position.x + " at " + b.transform.position.y.ToString ("0.00"), GameObject.FindGameObjectsWithTag ("ball"));
 		Line (view, "coins", c => "coin at " + c.transform.position.y.ToString ("0.00"), GameObject.FindGameObjectsWithTag ("coin"));
 		return view.ToString ().TrimEnd ();

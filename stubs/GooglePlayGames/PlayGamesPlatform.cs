@@ -12,12 +12,12 @@ namespace GooglePlayGames {
 
 		public static bool DebugLogEnabled { get; set; }
 
+		// Once a run, as the game calls it: each run starts signed out with nothing reported.
 		public static void InitializeInstance (BasicApi.PlayGamesClientConfiguration configuration) {
-			Instance = Instance ?? new PlayGamesPlatform ();
+			Instance = new PlayGamesPlatform ();
 		}
 
 		public static void Activate () {
-			InitializeInstance (null);
 			Social.Active = Instance;
 		}
 
