@@ -17,6 +17,7 @@ public class AdmobScript : MonoBehaviour
 
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
+        ShowAd();
 
     }
 
@@ -28,6 +29,6 @@ public class AdmobScript : MonoBehaviour
 
     public void ShowAd()
     {
-        
+        bannerView.Show();
     }
 }

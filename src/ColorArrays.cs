@@ -20,7 +20,7 @@ public class ColorArrays : MonoBehaviour {
 
 
     [SerializeField]
-	private int numOfPallets = 5;
+	private int numOfPallets = 21;
     [SerializeField]
     private int numOfSlices = 8;
 

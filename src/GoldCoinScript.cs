@@ -14,7 +14,7 @@ public class GoldCoinScript : MonoBehaviour {
 
 	public void CoinClicked(){
 		Camera.main.GetComponent<CoinScoreScript> ().CoinCount += 1;
-		// Destroy(this) removes only this component, after the count has already been raised.
-		Destroy (this);
+		// The whole coin goes, after the count has been raised.
+		Destroy (gameObject);
 	}
 }

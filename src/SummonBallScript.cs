@@ -49,8 +49,6 @@ public class SummonBallScript : MonoBehaviour
     void Start()
     {
         lastTime = Time.time;
-        // The score is read only here, so the speed-up check below uses the value taken at Start.
-        score = Camera.main.GetComponent<ScoreScript>().Score;
 
     }
 
@@ -74,6 +72,7 @@ public class SummonBallScript : MonoBehaviour
 
             // Lowers Delta by 0.05 each physics step while the check holds, until it is no longer
             // above 0.8.
+            score = Camera.main.GetComponent<ScoreScript>().Score;
             if (score > 0 && score % 10 == 0 && delta > maxDelta)
             {
                 delta -= 0.05f;

@@ -64,6 +64,7 @@ public class TutorialScript : MonoBehaviour
         // PlayerPrefs.GetInt returns 0 when the key is absent; EndTutorial sets it to 1.
         if (PlayerPrefs.GetInt("aGamePlayed") == 0)
         {
+            RunTutorial();
         }
     }
 
