@@ -122,10 +122,6 @@ namespace UnityEngine {
 			active = value;
 		}
 
-		public T AddComponent<T> () where T : Component {
-			return (T) AddComponent (typeof (T));
-		}
-
 		public Component AddComponent (Type type) {
 			Component c = (Component) Activator.CreateInstance (type);
 			c.go = this;
