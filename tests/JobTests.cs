@@ -1,7 +1,6 @@
 using System.Linq;
 using GooglePlayGames;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 /// <summary>

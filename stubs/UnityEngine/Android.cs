@@ -2,7 +2,6 @@
 // calls made on it, and the current activity's startActivity prints the intent it is given, as
 // the share sheet would show it.
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine {
 
