@@ -104,7 +104,7 @@ public static class Scenes {
 		Set (MainCamera.GetComponent<CreateStoreScript> (), "content", Content.transform, "storeItem", item.transform,
 			"palletNames", Enumerable.Range (0, pallets).Select (i => "Palette " + i).ToArray (),
 			"IDs", Enumerable.Range (0, pallets).Select (i => "palette" + i).ToArray (),
-			"isBeingUsed", new bool [pallets], "wasPurchased", new bool [pallets],
+			"isBeingUsed", new bool [pallets], "wasPurchased", Enumerable.Range (0, pallets).Select (i => i == 0).ToArray (),
 			"scoreLimits", Enumerable.Range (0, pallets).Select (i => i * 10).ToArray ());
 		Set (Controls.GetComponent<ButtonActionScript> (), "wheel", Wheel.transform);
 		Set (ContinueButton.GetComponent<ContinuteScript> (), "startGameButton", StartButton.transform, "pauseButton", PauseButton.transform);

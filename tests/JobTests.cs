@@ -178,7 +178,7 @@ public class JobTests {
 		Play.Run ();
 		Play.Menu ();
 		Play.Do ("store", "wait 0.3");
-		Assert.Contains ("store: 0 Palette 0 currently i n use", Shell.View ());
+		Assert.Contains ("store: 0 Palette 0 currently i n use, 1 Palette 1", Shell.View ());
 		Assert.Contains ("1 Palette 1 tap to use, 2 Palette 2 go over 20 (locked)", Shell.View ());
 		Play.Do ("use 1", "wait 0.02");
 		Assert.Equal (1, PlayerPrefs.GetInt ("currentPallet"));
