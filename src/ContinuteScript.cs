@@ -135,16 +135,18 @@ public class ContinuteScript : MonoBehaviour {
 		ShowOptions options = new ShowOptions ();
 		options.resultCallback = AdCallbackhandler;
 
-		// If no ad is ready, nothing is shown and the callback never runs.
+		// If no ad is ready, nothing is shown, the callback never runs and Start is given back.
 		if (Advertisement.IsReady (zone)) {
 			Advertisement.Show (zone, options);
+		} else {
+			startGameButton.GetComponent<Button>().interactable = true;
 		}
 		
 	}
 
 
 	private void AdCallbackhandler(ShowResult result){
-		// Only a finished ad continues the game. Skipped and failed results just log.
+		// Only a finished ad continues the game. Skipped and failed results log and give Start back.
 		switch (result) {
 		case ShowResult.Finished:
 			Debug.Log ("Ad Finished. Rewarding player...");
@@ -152,9 +154,11 @@ public class ContinuteScript : MonoBehaviour {
 			break;
 		case ShowResult.Skipped:
 			Debug.Log ("Ad skipped. Son, I am dissapointed in you");
+			startGameButton.GetComponent<Button>().interactable = true;
 			break;
 		case ShowResult.Failed:
 			Debug.Log ("I swear this has never happened to me before");
+			startGameButton.GetComponent<Button>().interactable = true;
 			break;
 		}
 	}

@@ -23,7 +23,7 @@ public class RuleTests {
 	}
 
 	[Fact]
-	public void AnAdThatIsSkippedOrFailsDoesNotContinue () {
+	public void AnAdThatIsSkippedOrFailsDoesNotContinueAndLeavesStartTappable () {
 		try {
 			foreach (ShowResult result in new [] { ShowResult.Skipped, ShowResult.Failed }) {
 				Play.Start ();
@@ -34,6 +34,7 @@ public class RuleTests {
 				Assert.False (Camera.main.GetComponent<SummonBallScript> ().GameStarted);
 				Assert.True (Scenes.MainPanel.activeSelf);
 				Assert.False (Scenes.PauseButton.activeSelf);
+				Assert.Contains ("menu: Start, Continue,", Shell.View ());
 			}
 		} finally {
 			Advertisement.result = ShowResult.Finished;
