@@ -29,6 +29,16 @@ public class GooglePlayGamesScript : MonoBehaviour
     {
         DontDestroyOnLoad(this);
 
+        // Activate makes Play Games the Social.Active platform, so the Social calls below are
+        // routed to it.
+        GooglePlayGames.BasicApi.PlayGamesClientConfiguration config = new
+                GooglePlayGames.BasicApi.PlayGamesClientConfiguration.Builder().Build();
+        GooglePlayGames.PlayGamesPlatform.InitializeInstance(config);
+        // recommended for debugging:
+        GooglePlayGames.PlayGamesPlatform.DebugLogEnabled = true;
+        // Activate the Google Play Games platform
+        GooglePlayGames.PlayGamesPlatform.Activate();
+
         Social.localUser.Authenticate((bool success) =>
         {
             if (success)
@@ -40,16 +50,6 @@ public class GooglePlayGamesScript : MonoBehaviour
                 Debug.Log("Login failed for some reason");
             }
         });
-
-        // Activate makes Play Games the Social.Active platform, so the Social calls below are
-        // routed to it.
-        GooglePlayGames.BasicApi.PlayGamesClientConfiguration config = new
-                GooglePlayGames.BasicApi.PlayGamesClientConfiguration.Builder().Build();
-        GooglePlayGames.PlayGamesPlatform.InitializeInstance(config);
-        // recommended for debugging:
-        GooglePlayGames.PlayGamesPlatform.DebugLogEnabled = true;
-        // Activate the Google Play Games platform
-        GooglePlayGames.PlayGamesPlatform.Activate();
     }
 
     // Start is called before the first frame update
