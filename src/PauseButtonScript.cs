@@ -158,6 +158,7 @@ public class PauseButtonScript : MonoBehaviour {
 			cg.alpha +=  delta * Time.deltaTime;
 			if(scale.x+0.1f<1.25f)
 				t.GetComponent<RectTransform>().localScale +=new Vector3(0.1f, 0.1f);
+			scale = t.GetComponent<RectTransform>().localScale;
 
 			yield return new WaitForSeconds(0.01f);
 		}
@@ -187,6 +188,7 @@ public class PauseButtonScript : MonoBehaviour {
 			cg.alpha -= delta*Time.deltaTime;
 			if(scale.x+0.1f>1.0f)
 				t.GetComponent<RectTransform>().localScale -=new Vector3(0.1f, 0.1f, 0.1f);
+			scale = t.GetComponent<RectTransform>().localScale;
 			
 			yield return new WaitForSeconds(0.01f);
 		}
