@@ -13,6 +13,7 @@ public class ActivateStore : MonoBehaviour {
 	
 	public void FadeIn(Transform t)
 	{
+		StopAllCoroutines();
 		StartCoroutine(FadeInCR(t));	
 	}
 
@@ -35,6 +36,7 @@ public class ActivateStore : MonoBehaviour {
 	
 	public void FadeOut(Transform t)
 	{
+		StopAllCoroutines();
 		StartCoroutine(FadeOutCR(t));	
 	}
 

@@ -170,6 +170,10 @@ namespace UnityEngine {
 			Player.routines.RemoveAll (r => r.body == routine);
 		}
 
+		public void StopAllCoroutines () {
+			Player.routines.RemoveAll (r => r.owner == this);
+		}
+
 		// Stops the routines of this behaviour made by the iterator method of that exact name.
 		public void StopCoroutine (string methodName) {
 			Player.routines.RemoveAll (r => r.owner == this && r.body.GetType ().Name.StartsWith ("<" + methodName + ">"));
