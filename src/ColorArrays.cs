@@ -202,7 +202,7 @@ public class ColorArrays : MonoBehaviour {
             // Slices are 45 degrees apart starting at 45: slice 0 sits at 45, slice 1 at 0, slice
             // 7 at -270. The step does not depend on numOfSlices, so only 8 slices make a full
             // circle.
-            Transform newSlice = Instantiate(slice, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 45 - (45 * i))) as Transform;
+            Transform newSlice = Instantiate(slice, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 45 - (45 * i)));
 
 			// Colors wrap at half the slice count. With 8 slices, slice i and slice i+4 share a
 			// color and sit 180 degrees apart. numOfSlices/2 must not exceed the four colors in a

@@ -55,7 +55,7 @@ public class CreateStoreScript : MonoBehaviour {
 		{
 			// Items are placed 300 units apart going down: item 0 at y -300, item 2 at y -900.
 			// SetParent with false keeps these as local positions under content.
-			Transform storeItemtf = Instantiate(storeItem, new Vector3(35,-300*(i+1),0), Quaternion.identity) as Transform;
+			Transform storeItemtf = Instantiate(storeItem, new Vector3(35,-300*(i+1),0), Quaternion.identity);
 			storeItemtf.SetParent(content, false);
 			changeStoreItem(storeItemtf,Camera.main.GetComponent<ColorArrays>().getPallet(i),palletNames[i],isBeingUsed[i],wasPurchased[i],scoreLimits[i],IDs[i], i);				
 		}

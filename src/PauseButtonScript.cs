@@ -66,7 +66,6 @@ public class PauseButtonScript : MonoBehaviour {
 			pausePanel.gameObject.SetActive(true);
 			
 			GameObject cam = Camera.main.gameObject;
-			StartGameScript s = cam.GetComponent<StartGameScript>();
 			SummonBallScript sbs = cam.GetComponent<SummonBallScript>();
 			sbs.GameStarted = false;
 			
@@ -88,7 +87,6 @@ public class PauseButtonScript : MonoBehaviour {
 			GetComponent<Image>().sprite = pauseImage;
 			
 			Camera cam = Camera.main;
-			StartGameScript s = cam.GetComponent<StartGameScript>();
 			SummonBallScript sbs = cam.GetComponent<SummonBallScript>();
 			sbs.GameStarted = true;
 			

@@ -47,7 +47,7 @@ public class SliceScript : MonoBehaviour {
 				// The coin is the ball's second child. It is shown and detached first so it
 				// outlives the ball's Destroy.
 				GameObject coin = other.transform.GetChild(1).gameObject;
-				coin.gameObject.SetActive(true);
+				coin.SetActive(true);
 				coin.transform.SetParent(null);	
 				
 				Destroy(other.gameObject);

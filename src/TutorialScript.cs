@@ -132,7 +132,6 @@ public class TutorialScript : MonoBehaviour
         FadeIn(TutorialPanel, 5);
         FadeIn(Explain1, 2.5f);
         startMoveTransition(Explain1, new Vector2(0, -900), new Vector2(0, -420));
-        StartGameScript game = Camera.main.GetComponent<StartGameScript>();
 
         FadeOut(GamePanel, 5);
         TutorialPanel.gameObject.SetActive(true);
