@@ -21,7 +21,7 @@ public class SummonBallScript : MonoBehaviour
 
     private bool gameStarted;
     private float delta = 1.0f;
-    private float maxDelta = 0.8f;
+    private float minDelta = 0.8f;
 
     public bool GameStarted
     {
@@ -73,7 +73,7 @@ public class SummonBallScript : MonoBehaviour
             // Lowers Delta by 0.05 each physics step while the check holds, until it is no longer
             // above 0.8.
             score = Camera.main.GetComponent<ScoreScript>().Score;
-            if (score > 0 && score % 10 == 0 && delta > maxDelta)
+            if (score > 0 && score % 10 == 0 && delta > minDelta)
             {
                 delta -= 0.05f;
             }
