@@ -4,7 +4,7 @@ using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>
-/// The rules and branches the jobs rest on, related cases grouped.
+/// The rules and branches the features rest on, related cases grouped.
 /// </summary>
 public class RuleTests {
 

@@ -4,9 +4,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/DESIGN.md, through the scenes and commands of the start.
+/// One test for each thing the game does, through the scenes and commands of the start.
 /// </summary>
-public class JobTests {
+public class FeatureTests {
 
 	[Fact]
 	public void LogoClearsTheContinueStateAndLoadsTheGameAfter346Seconds () {
